@@ -1,0 +1,5 @@
+public enum PopupId {
+    Settings,
+    Exit,
+    PushRequest
+}

@@ -1,0 +1,5 @@
+namespace PushNotifications {
+    public interface IPushRequestChecker {
+        bool CheckPushRequest();
+    }
+}
