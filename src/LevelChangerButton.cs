@@ -3,7 +3,7 @@ using Zenject;
 
 public class LevelChangerButton : AbstractButton
 {
-    [Inject] private readonly LevelChanger levelCanger;
+    [Inject] private readonly LevelChanger _levelChanger;
 
     [SerializeField] private LevelId _levelId;
 
@@ -16,6 +16,6 @@ public class LevelChangerButton : AbstractButton
     protected virtual void LoadLevel()
     {
         // Loads the level chosen in the inspector.
-        levelCanger.StartLoadLevel(_levelId, true);
+        _levelChanger.StartLoadLevel(_levelId, true);
     }
 }

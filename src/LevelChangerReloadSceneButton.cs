@@ -2,11 +2,11 @@ using Zenject;
 
 public class LevelChangerReloadSceneButton : AbstractButton
 {
-    [Inject] private readonly LevelChanger _levelCanger;
+    [Inject] private readonly LevelChanger _levelChanger;
         
     protected override void ButtonAction()
     {
         // Reloads by passing the current level back to the changer.
-        _levelCanger.StartLoadLevel(_levelCanger.CurrentLevel, true);
+        _levelChanger.StartLoadLevel(_levelChanger.CurrentLevel, true);
     }
 }

@@ -7,7 +7,7 @@ namespace Store
         /// <summary>
         /// Filled with PrefsName, so each product gets its own stored purchase flag.
         /// </summary>
-        private const string IsPurcasedPrefsFormat = "{0}_ADD";
+        private const string IsPurchasedPrefsFormat = "{0}_ADD";
 
         public SerializedPrefsBool IsPurchased;
 
@@ -16,7 +16,7 @@ namespace Store
             ProductType = InAppProductType.NonConsumable;
             // Built after the base constructor has run, so PrefsName is already available; starts
             // as false.
-            IsPurchased = new SerializedPrefsBool(string.Format(IsPurcasedPrefsFormat, PrefsName), false);
+            IsPurchased = new SerializedPrefsBool(string.Format(IsPurchasedPrefsFormat, PrefsName), false);
         }
     }
 }
